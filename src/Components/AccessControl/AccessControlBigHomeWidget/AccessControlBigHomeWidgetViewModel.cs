@@ -1,0 +1,11 @@
+using Zalvotia.Ics.AccessControl.AccessControlAreas.Dtos;
+
+namespace Zalvotia.Ics.AccessControl.Web.Components.AccessControl.AccessControlBigHomeWidget;
+
+/// <summary>
+/// ClientList holds the controlled areas the big home view renders.
+/// </summary>
+public class AccessControlBigHomeWidgetViewModel
+{
+    public List<AccessControlAreaDto> ClientList { get; set; }
+}

@@ -1,0 +1,12 @@
+using Zalvotia.Ics.AccessControl.AccessControlAreas.Dtos;
+
+namespace Zalvotia.Ics.AccessControl.Web.Components.AccessControl.AccessControlHomeWidget;
+
+/// <summary>
+/// Style is inline CSS; ClientList holds all controlled areas.
+/// </summary>
+public class AccessControlHomeWidgetViewModel
+{
+    public string Style { get; set; }
+    public List<AccessControlAreaDto> ClientList { get; set; }
+}

@@ -1,0 +1,12 @@
+using Zalvotia.Ics.AccessControl.AccessControlAreas.Dtos;
+
+namespace Zalvotia.Ics.AccessControl.Web.Components.AccessControl.AccessControlPeopleAndCarHomeWidget;
+
+
+/// <summary>
+/// ClientList holds all controlled areas returned by the area service.
+/// </summary>
+public class AccessControlPeopleAndCarHomeWidgetViewModel
+{
+    public List<AccessControlAreaDto> ClientList { get; set; }
+}
