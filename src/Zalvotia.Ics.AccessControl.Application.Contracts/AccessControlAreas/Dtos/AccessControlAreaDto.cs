@@ -1,0 +1,11 @@
+using Volo.Abp.Application.Dtos;
+
+namespace Zalvotia.Ics.AccessControl.AccessControlAreas.Dtos;
+
+public class AccessControlAreaDto : EntityDto<Guid>
+{
+    public string Name { get; set; }
+    public int Index { get; set; }
+    public Guid? FaceGroupId { get; set; }
+    public string Remark { get; set; }
+}

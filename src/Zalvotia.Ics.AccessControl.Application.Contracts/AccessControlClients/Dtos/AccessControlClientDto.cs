@@ -1,0 +1,14 @@
+using Volo.Abp.Application.Dtos;
+using Zalvotia.Ics.AccessControl.Enum;
+
+namespace Zalvotia.Ics.AccessControl.AccessControlClients.Dtos;
+
+public class AccessControlClientDto : EntityDto<Guid>
+{
+    public Guid AreaId { get; set; }
+    public string AreaName { get; set; }
+    public string Code { get; set; }
+    public string Name { get; set; }
+    public string Remark { get; set; }
+    public AccessControlDirectionEnum Direction { get; set; }
+}

@@ -1,0 +1,8 @@
+namespace Zalvotia.Ics.AccessControl.Enum;
+
+public enum AccessControlBrushTypeEnum
+{
+    Card,
+    Face,
+    Plate
+}

@@ -1,0 +1,7 @@
+namespace Zalvotia.Ics.AccessControl.Enum;
+
+public enum AccessControlDirectionEnum
+{
+    In,
+    Out
+}

@@ -1,0 +1,5 @@
+namespace Zalvotia.Ics.AccessControl.Localization;
+
+public class AccessControlResource
+{
+}

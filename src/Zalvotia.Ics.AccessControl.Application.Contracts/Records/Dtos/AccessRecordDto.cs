@@ -1,0 +1,22 @@
+using Volo.Abp.Application.Dtos;
+using Zalvotia.Ics.AccessControl.Enum;
+
+namespace Zalvotia.Ics.AccessControl.Records.Dtos;
+
+public class AccessRecordDto : EntityDto<Guid>
+{
+    public Guid ClientId { get; set; }
+    public string ClientNo { get; set; }
+    public int BrushType { get; set; }
+    public string BrushNo { get; set; }
+    public DateTime ClientTime { get; set; }
+    public int Direction { get; set; }
+    public string PicUrl { get; set; }
+    public string ClientName { get; set; }
+    public AccessControlDirectionEnum ClientDirection { get; set; }
+    public string EmployeeName { get; set; }
+    /// <summary>
+    /// The area of the gate terminal whose Code is the record's ClientNo.
+    /// </summary>
+    public string AreaName { get; set; }
+}

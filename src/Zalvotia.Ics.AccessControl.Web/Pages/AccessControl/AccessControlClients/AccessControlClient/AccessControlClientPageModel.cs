@@ -1,0 +1,33 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using Microsoft.AspNetCore.Authorization;
+using Microsoft.AspNetCore.Mvc;
+using Zalvotia.Ics.AccessControl.AccessControlAreas;
+using Microsoft.AspNetCore.Mvc.Rendering;
+using Zalvotia.Ics.AccessControl.AccessControlClients.Dtos;
+
+namespace Zalvotia.Ics.AccessControl.Web.Pages.AccessControl.AccessControlClients.AccessControlClient;
+
+/// <summary>
+/// Base for the gate-terminal pages; its OnGetAsync fills the area dropdown, and subclasses extend
+/// it.
+/// </summary>
+public abstract class AccessControlClientPageModel : Zalvotia.Ics.AccessControl.Web.Pages.AccessControl.AccessControlAreas.AccessControlAreaPageModel
+{
+    public List<SelectListItem> Areas { get; set; }
+
+    [BindProperty]
+    public Web.Pages.AccessControl.AccessControlClients.AccessControlClient.ViewModels.CreateEditAccessControlClientViewModel ViewModel { get; set; }
+
+    public virtual async Task OnGetAsync()
+    {
+        // Loads AreaName from the bound AreaId.
+        await base.InitAsync();
+        var dtolist = await LazyServiceProvider.LazyGetRequiredService<IAccessControlAreaAppService>().GetAllListAsync();
+        Areas = dtolist.Select(item => new SelectListItem(item.Name, item.Id.ToString())).ToList();
+        // The first entry uses Guid.Empty to mean no area, so the dropdown can be left unset.
+        Areas.Insert(0, new SelectListItem("[无]", Guid.Empty.ToString()));
+    }
+}

@@ -1,0 +1,27 @@
+// Stand-in for ABP's Volo.Abp.Ddd.Application.Contracts DTOs (not served here).
+namespace Volo.Abp.Application.Dtos;
+
+public class EntityDto<TKey>
+{
+    public TKey Id { get; set; }
+}
+
+public class ListResultDto<T>
+{
+    public IReadOnlyList<T> Items { get; set; }
+
+    public ListResultDto(IReadOnlyList<T> items)
+    {
+        Items = items;
+    }
+}
+
+public class PagedResultDto<T> : ListResultDto<T>
+{
+    public long TotalCount { get; set; }
+
+    public PagedResultDto(long totalCount, IReadOnlyList<T> items) : base(items)
+    {
+        TotalCount = totalCount;
+    }
+}

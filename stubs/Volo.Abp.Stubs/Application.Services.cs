@@ -1,0 +1,6 @@
+// Stand-in for ABP's IApplicationService marker (Volo.Abp.Ddd.Application.Contracts, not served here).
+namespace Volo.Abp.Application.Services;
+
+public interface IApplicationService
+{
+}
