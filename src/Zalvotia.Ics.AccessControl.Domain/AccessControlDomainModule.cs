@@ -11,8 +11,8 @@ public class AccessControlDomainModule : AbpModule
 {
     public override void ConfigureServices(ServiceConfigurationContext context)
     {
-        var connectionString = context.Services.GetConfiguration().GetConnectionString("AccessControl");
-        context.Services.AddDbContext<AccessControlDbContext>(options => options.UseSqlite(connectionString));
+        context.Services.AddDbContext<AccessControlDbContext>((services, options) =>
+            options.UseSqlite(services.GetRequiredService<IConfiguration>().GetConnectionString("AccessControl")));
     }
 
     public override void OnApplicationInitialization(ApplicationInitializationContext context)

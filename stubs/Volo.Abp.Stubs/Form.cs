@@ -81,7 +81,7 @@ public class AbpDynamicFormTagHelper(IHtmlGenerator generator) : TagHelper
         }
         else if (property.GetCustomAttribute<EasySelectorAttribute>() is { } selector)
         {
-            items = text == null ? [new SelectListItem("", "")] : [new SelectListItem("", ""), new SelectListItem(text, text)];
+            items = string.IsNullOrEmpty(text) ? [new SelectListItem("", "")] : [new SelectListItem("", ""), new SelectListItem(text, text)];
             attributes = $" data-list-url=\"{selector.GetListedDataSourceUrl}\" data-get-url=\"{selector.GetSingleDataSourceUrl}\" data-key=\"{selector.KeyPropertyName}\" data-text=\"{selector.TextPropertyName}\" data-items=\"{selector.ItemListPropertyName}\" data-filter=\"{selector.FilterParamName}\" data-max-result-count=\"{selector.MaxResultCount}\"";
         }
         var label = $"<label for=\"{id}\">{Encode(property.GetCustomAttribute<System.ComponentModel.DataAnnotations.DisplayAttribute>()?.Name ?? property.Name)}</label>";

@@ -1,0 +1,14 @@
+using Microsoft.Extensions.DependencyInjection;
+using Volo.Abp.AspNetCore.Mvc;
+using Volo.Abp.Modularity;
+
+namespace Zalvotia.Ics.AccessControl;
+
+[DependsOn(typeof(AccessControlApplicationContractsModule))]
+public class AccessControlHttpApiModule : AbpModule
+{
+    public override void ConfigureServices(ServiceConfigurationContext context)
+    {
+        context.Services.AddMvc().AddApplicationPartIfNotExists(typeof(AccessControlHttpApiModule).Assembly);
+    }
+}

@@ -1,0 +1,23 @@
+// Shared by the module's list pages: fills a table's body from an API list answer, one row per item.
+var accessControl = {
+    fillTable: async function (selector, url, row) {
+        var result = await (await fetch(url)).json();
+        document.querySelector(selector + ' tbody').replaceChildren(...result.items.map(function (item) {
+            var tr = document.createElement('tr');
+            row(item).forEach(function (cell) {
+                var td = tr.insertCell();
+                [].concat(cell).forEach(function (part) { td.append(part ?? ''); });
+            });
+            return tr;
+        }));
+    },
+    button: function (text, onclick) {
+        return Object.assign(document.createElement('button'), { textContent: text, onclick: onclick });
+    },
+    link: function (text, href) {
+        return Object.assign(document.createElement('a'), { textContent: text, href: href });
+    },
+    formQuery: function (selector) {
+        return new URLSearchParams(new FormData(document.querySelector(selector))).toString();
+    }
+};
