@@ -21,7 +21,7 @@ public class AreaTests : IClassFixture<AccessControlHost>
         Assert.Equal(HttpStatusCode.Redirect, page.StatusCode);
         Assert.StartsWith("/Account/Login", page.Headers.Location!.PathAndQuery);
 
-        var refused = await client.PostFormAsync("/Account/Login", new() { ["UserName"] = " " });
+        var refused = await client.PostFormAsync("/Account/Login", ("UserName", " "));
         Assert.Equal(HttpStatusCode.OK, refused.StatusCode);
         Assert.Contains("Enter a user name.", await refused.Content.ReadAsStringAsync());
         Assert.Equal(HttpStatusCode.Redirect, (await client.GetAsync(Pages)).StatusCode);
@@ -34,9 +34,9 @@ public class AreaTests : IClassFixture<AccessControlHost>
         Assert.Equal(HttpStatusCode.OK, (await client.GetAsync(Pages)).StatusCode);
         var faceGroup = "00000000-0000-0000-0004-000000000001";
         Assert.Contains(faceGroup, (await client.GetJsonAsync("/api/ics/face/groups/group")).Strings("id"));
-        var created = await client.PostFormAsync(Pages + "/CreateModal", new() { ["ViewModel.Name"] = "North gate", ["ViewModel.Index"] = "2", ["ViewModel.FaceGroupId"] = faceGroup });
+        var created = await client.PostFormAsync(Pages + "/CreateModal", ("ViewModel.Name", "North gate"), ("ViewModel.Index", "2"), ("ViewModel.FaceGroupId", faceGroup));
         Assert.Equal(HttpStatusCode.NoContent, created.StatusCode);
-        await client.PostFormAsync(Pages + "/CreateModal", new() { ["ViewModel.Name"] = "South yard", ["ViewModel.Index"] = "1" });
+        await client.PostFormAsync(Pages + "/CreateModal", ("ViewModel.Name", "South yard"), ("ViewModel.Index", "1"));
 
         var list = await client.GetJsonAsync(Api + "?maxResultCount=10");
         Assert.Equal(["South yard", "North gate"], list.Strings("name"));
@@ -46,7 +46,7 @@ public class AreaTests : IClassFixture<AccessControlHost>
         Assert.Equal(faceGroup, (await client.GetJsonAsync($"{Api}/{id}")).GetProperty("faceGroupId").GetString());
 
         Assert.Contains("value=\"North gate\"", await client.GetStringAsync($"{Pages}/EditModal?Id={id}"));
-        var edited = await client.PostFormAsync($"{Pages}/EditModal?Id={id}", new() { ["Id"] = id, ["ViewModel.Name"] = "North gate 2", ["ViewModel.Index"] = "0" });
+        var edited = await client.PostFormAsync($"{Pages}/EditModal?Id={id}", ("Id", id), ("ViewModel.Name", "North gate 2"), ("ViewModel.Index", "0"));
         Assert.Equal(HttpStatusCode.NoContent, edited.StatusCode);
         Assert.Equal(["North gate 2", "South yard"], (await client.GetJsonAsync(Api)).Strings("name"));
     }

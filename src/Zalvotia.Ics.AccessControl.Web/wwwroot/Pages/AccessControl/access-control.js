@@ -17,7 +17,16 @@ var accessControl = {
     link: function (text, href) {
         return Object.assign(document.createElement('a'), { textContent: text, href: href });
     },
+    // The form's fields as query parameters, a "Filter." prefix dropped.
     formQuery: function (selector) {
-        return new URLSearchParams(new FormData(document.querySelector(selector))).toString();
+        var query = new URLSearchParams();
+        new FormData(document.querySelector(selector)).forEach(function (value, key) { query.append(key.replace(/^Filter\./, ''), value); });
+        return query.toString();
+    },
+    // Runs load when the filter form changes or is submitted.
+    onFilter: function (selector, load) {
+        var form = document.querySelector(selector);
+        form.addEventListener('change', load);
+        form.addEventListener('submit', function (e) { e.preventDefault(); load(); });
     }
 };
