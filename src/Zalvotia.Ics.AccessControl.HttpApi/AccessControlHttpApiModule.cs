@@ -1,3 +1,4 @@
+using System.Text.Json.Serialization;
 using Microsoft.Extensions.DependencyInjection;
 using Volo.Abp.AspNetCore.Mvc;
 using Volo.Abp.Modularity;
@@ -9,6 +10,7 @@ public class AccessControlHttpApiModule : AbpModule
 {
     public override void ConfigureServices(ServiceConfigurationContext context)
     {
-        context.Services.AddMvc().AddApplicationPartIfNotExists(typeof(AccessControlHttpApiModule).Assembly);
+        context.Services.AddMvc().AddApplicationPartIfNotExists(typeof(AccessControlHttpApiModule).Assembly)
+            .AddJsonOptions(options => options.JsonSerializerOptions.Converters.Add(new JsonStringEnumConverter()));
     }
 }

@@ -23,6 +23,21 @@ var accessControl = {
         new FormData(document.querySelector(selector)).forEach(function (value, key) { query.append(key.replace(/^Filter\./, ''), value); });
         return query.toString();
     },
+    // An area's terminal list page: its table, its create button and each row's Edit, both through dialogs.
+    terminalList: function (page, api, row) {
+        var table = document.getElementById(page + 'Table'), areaId = table.dataset.areaId;
+        var createModal = new abp.ModalManager('/AccessControl/AccessControlClients/' + page + '/CreateModal');
+        var editModal = new abp.ModalManager('/AccessControl/AccessControlClients/' + page + '/EditModal');
+        function load() {
+            accessControl.fillTable('#' + table.id, '/api/ics/access-control/clients/' + api + '?areaId=' + areaId, function (client) {
+                return row(client).concat([accessControl.button('Edit', function () { editModal.open({ id: client.id, areaId: areaId }); })]);
+            });
+        }
+        createModal.onResult(load);
+        editModal.onResult(load);
+        document.getElementById('New' + page + 'Button').onclick = function () { createModal.open({ areaId: areaId }); };
+        load();
+    },
     // Runs load when the filter form changes or is submitted.
     onFilter: function (selector, load) {
         var form = document.querySelector(selector);

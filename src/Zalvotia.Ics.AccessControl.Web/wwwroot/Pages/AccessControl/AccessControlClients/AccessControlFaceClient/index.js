@@ -1,0 +1,3 @@
+accessControl.terminalList('AccessControlFaceClient', 'face-client', function (client) {
+    return [client.code, client.name, client.faceName, client.direction, client.remark];
+});
