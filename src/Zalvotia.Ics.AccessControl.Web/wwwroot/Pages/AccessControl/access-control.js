@@ -43,5 +43,14 @@ var accessControl = {
         var form = document.querySelector(selector);
         form.addEventListener('change', load);
         form.addEventListener('submit', function (e) { e.preventDefault(); load(); });
+    },
+    // A table filled from url with the filter form's fields, again whenever the filter changes; answers the loader.
+    searchList: function (form, table, url, row) {
+        function load() {
+            accessControl.fillTable(table, url + (url.includes('?') ? '&' : '?') + accessControl.formQuery(form), row);
+        }
+        accessControl.onFilter(form, load);
+        load();
+        return load;
     }
 };

@@ -1,11 +1,4 @@
-(function () {
-    var areaId = document.getElementById('AccessControlAreaEmployeeTable').dataset.areaId;
-    function load() {
-        var url = '/api/ics/access-control/areas/area-employee?areaId=' + areaId + '&' + accessControl.formQuery('#EmployeeFilterForm');
-        accessControl.fillTable('#AccessControlAreaEmployeeTable', url, function (item) {
-            return [item.employeeCode, item.employeeName, item.departmentName, item.typeName];
-        });
-    }
-    accessControl.onFilter('#EmployeeFilterForm', load);
-    load();
-})();
+var areaId = document.getElementById('AccessControlAreaEmployeeTable').dataset.areaId;
+accessControl.searchList('#EmployeeFilterForm', '#AccessControlAreaEmployeeTable', '/api/ics/access-control/areas/area-employee?areaId=' + areaId, function (item) {
+    return [item.employeeCode, item.employeeName, item.departmentName, item.typeName];
+});
