@@ -22,7 +22,7 @@ public class IndexModel : AccessControlPageModel
 {
     private readonly IAccessControlClientAppService _accessControlClientAppService;
     private readonly IEmployeeTypeAppService _employeeTypeAppService;
-    private readonly IDepartmentAppService _departmentTypeAppService;
+    private readonly IDepartmentAppService _departmentAppService;
     private readonly IAccessControlAreaAppService _areaService;
     public List<SelectListItem> Clients { get; set; }
     public List<SelectListItem> EmployeeTypes { get; set; }
@@ -35,7 +35,7 @@ public class IndexModel : AccessControlPageModel
     {
         _accessControlClientAppService = accessControlClientAppService;
         _employeeTypeAppService = employeeTypeAppService;
-        _departmentTypeAppService = departmentAppService;
+        _departmentAppService = departmentAppService;
         _areaService = areaService;
     }
 
@@ -51,7 +51,7 @@ public class IndexModel : AccessControlPageModel
         // Ids become strings to match the string filter fields below.
         EmployeeTypes = employeeTypes.Select(item => new SelectListItem(item.Name, item.Id.ToString())).ToList();
         EmployeeTypes.Insert(0, new SelectListItem("", ""));
-        var departments = await _departmentTypeAppService.GetAllListAsync();
+        var departments = await _departmentAppService.GetAllListAsync();
         Departments = departments.Select(item => new SelectListItem(item.Name, item.Id.ToString())).ToList();
         Departments.Insert(0, new SelectListItem("", ""));
         var areaList = await _areaService.GetAllListAsync();
