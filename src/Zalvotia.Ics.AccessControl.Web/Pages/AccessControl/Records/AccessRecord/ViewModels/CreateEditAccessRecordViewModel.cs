@@ -2,11 +2,7 @@ using System;
 
 using System.ComponentModel.DataAnnotations;
  
-using System;
- 
 using Zalvotia.Ics.AccessControl.Enum;
- 
-using System.ComponentModel.DataAnnotations;
 
 namespace Zalvotia.Ics.AccessControl.Web.Pages.AccessControl.Records.AccessRecord.ViewModels
 {
