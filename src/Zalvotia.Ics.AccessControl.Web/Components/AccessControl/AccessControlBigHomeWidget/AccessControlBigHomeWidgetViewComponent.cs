@@ -18,6 +18,6 @@ public class AccessControlBigHomeWidgetViewComponent : AbpViewComponent
     // Loads every controlled area on each render, with no paging or filter.
     public async Task<IViewComponentResult> InvokeAsync()
     {
-        return View("~/Components/AccessControl/AccessControlBigHomeWidget/Default.cshtml", new AccessControlBigHomeWidgetViewModel() { ClientList = await _service.GetAllListAsync() });
+        return View("~/Components/AccessControl/AccessControlBigHomeWidget/Default.cshtml", new AccessControlBigHomeWidgetViewModel() { AreaList = await _service.GetAllListAsync() });
     }
 }

@@ -3,9 +3,9 @@ using Zalvotia.Ics.AccessControl.AccessControlAreas.Dtos;
 namespace Zalvotia.Ics.AccessControl.Web.Components.AccessControl.AccessControlBigHomeWidget;
 
 /// <summary>
-/// ClientList holds the controlled areas the big home view renders.
+/// AreaList holds the controlled areas the big home view renders.
 /// </summary>
 public class AccessControlBigHomeWidgetViewModel
 {
-    public List<AccessControlAreaDto> ClientList { get; set; }
+    public List<AccessControlAreaDto> AreaList { get; set; }
 }

@@ -23,7 +23,7 @@ public class AccessControlHomeWidgetViewComponent : AbpViewComponent
         return View("~/Components/AccessControl/AccessControlHomeWidget/Default.cshtml", new AccessControlHomeWidgetViewModel()
         {
             Style = string.IsNullOrEmpty(style) ? "height:10rem" : style,
-            ClientList = await _service.GetAllListAsync()
+            AreaList = await _service.GetAllListAsync()
         });
     }
 }

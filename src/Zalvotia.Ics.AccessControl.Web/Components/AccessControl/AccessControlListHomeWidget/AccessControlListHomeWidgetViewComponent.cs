@@ -23,7 +23,7 @@ public class AccessControlListHomeWidgetViewComponent : AbpViewComponent
         return View("~/Components/AccessControl/AccessControlListHomeWidget/Default.cshtml", new AccessControlListHomeWidgetViewModel()
         {
             Style = string.IsNullOrEmpty(style) ? "height:50rem" : style,
-            ClientList = await _service.GetAllListAsync(),
+            AreaList = await _service.GetAllListAsync(),
             FaceCount = faceCount,
             CPSBCount = cpsbCount
         });

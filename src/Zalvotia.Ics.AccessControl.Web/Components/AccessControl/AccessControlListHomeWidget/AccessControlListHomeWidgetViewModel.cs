@@ -8,7 +8,7 @@ namespace Zalvotia.Ics.AccessControl.Web.Components.AccessControl.AccessControlL
 public class AccessControlListHomeWidgetViewModel
 {
     public string Style { get; set; }
-    public List<AccessControlAreaDto> ClientList { get; set; }
+    public List<AccessControlAreaDto> AreaList { get; set; }
 
     public int FaceCount { get; set; }
 

@@ -25,6 +25,6 @@ public class AccessControlPeopleAndCarHomeWidgetViewComponent : AbpViewComponent
     // Loads every controlled area on each render, with no paging or filter.
     public async Task<IViewComponentResult> InvokeAsync()
     {
-        return View("~/Components/AccessControl/AccessControlPeopleAndCarHomeWidget/Default.cshtml", new AccessControlPeopleAndCarHomeWidgetViewModel() { ClientList = await _service.GetAllListAsync() });
+        return View("~/Components/AccessControl/AccessControlPeopleAndCarHomeWidget/Default.cshtml", new AccessControlPeopleAndCarHomeWidgetViewModel() { AreaList = await _service.GetAllListAsync() });
     }
 }

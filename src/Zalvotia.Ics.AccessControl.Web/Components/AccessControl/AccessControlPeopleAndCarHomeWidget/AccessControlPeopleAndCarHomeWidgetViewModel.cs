@@ -4,9 +4,9 @@ namespace Zalvotia.Ics.AccessControl.Web.Components.AccessControl.AccessControlP
 
 
 /// <summary>
-/// ClientList holds all controlled areas returned by the area service.
+/// AreaList holds all controlled areas returned by the area service.
 /// </summary>
 public class AccessControlPeopleAndCarHomeWidgetViewModel
 {
-    public List<AccessControlAreaDto> ClientList { get; set; }
+    public List<AccessControlAreaDto> AreaList { get; set; }
 }
