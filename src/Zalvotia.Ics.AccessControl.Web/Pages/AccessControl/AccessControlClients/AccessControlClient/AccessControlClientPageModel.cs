@@ -7,6 +7,8 @@ using Microsoft.AspNetCore.Mvc;
 using Zalvotia.Ics.AccessControl.AccessControlAreas;
 using Microsoft.AspNetCore.Mvc.Rendering;
 using Zalvotia.Ics.AccessControl.AccessControlClients.Dtos;
+using Zalvotia.Ics.AccessControl.Web.Pages.AccessControl.AccessControlAreas;
+using Zalvotia.Ics.AccessControl.Web.Pages.AccessControl.AccessControlClients.AccessControlClient.ViewModels;
 
 namespace Zalvotia.Ics.AccessControl.Web.Pages.AccessControl.AccessControlClients.AccessControlClient;
 
@@ -14,12 +16,12 @@ namespace Zalvotia.Ics.AccessControl.Web.Pages.AccessControl.AccessControlClient
 /// Base for the gate-terminal pages; its OnGetAsync fills the area dropdown, and subclasses extend
 /// it.
 /// </summary>
-public abstract class AccessControlClientPageModel : Zalvotia.Ics.AccessControl.Web.Pages.AccessControl.AccessControlAreas.AccessControlAreaPageModel
+public abstract class AccessControlClientPageModel : AccessControlAreaPageModel
 {
     public List<SelectListItem> Areas { get; set; }
 
     [BindProperty]
-    public Web.Pages.AccessControl.AccessControlClients.AccessControlClient.ViewModels.CreateEditAccessControlClientViewModel ViewModel { get; set; }
+    public CreateEditAccessControlClientViewModel ViewModel { get; set; }
 
     public virtual async Task OnGetAsync()
     {

@@ -3,6 +3,7 @@ using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 using Zalvotia.Ics.AccessControl.AccessControlClients;
 using Zalvotia.Ics.AccessControl.AccessControlClients.Dtos;
+using Zalvotia.Ics.AccessControl.Web.Pages.AccessControl.AccessControlClients.AccessControlClient.ViewModels;
 
 namespace Zalvotia.Ics.AccessControl.Web.Pages.AccessControl.AccessControlClients.AccessControlClient;
 
@@ -23,7 +24,7 @@ public class CreateModalModel : AccessControlClientPageModel
     {
         // The base runs first so AreaName and Areas are ready before the view model is built.
         await base.OnGetAsync();
-        ViewModel = new Web.Pages.AccessControl.AccessControlClients.AccessControlClient.ViewModels.CreateEditAccessControlClientViewModel();
+        ViewModel = new CreateEditAccessControlClientViewModel();
         ViewModel.AreaId = AreaId;
         // The area name is display only; the saved area is the AreaId copied above.
         ViewModel.AreaName = AreaName;
@@ -31,7 +32,7 @@ public class CreateModalModel : AccessControlClientPageModel
 
     public virtual async Task<IActionResult> OnPostAsync()
     {
-        var dto = ObjectMapper.Map<Web.Pages.AccessControl.AccessControlClients.AccessControlClient.ViewModels.CreateEditAccessControlClientViewModel, CreateUpdateAccessControlClientDto>(ViewModel);
+        var dto = ObjectMapper.Map<CreateEditAccessControlClientViewModel, CreateUpdateAccessControlClientDto>(ViewModel);
         await _service.CreateAsync(dto);
         // An empty response lets the modal close after a successful save.
         return NoContent();

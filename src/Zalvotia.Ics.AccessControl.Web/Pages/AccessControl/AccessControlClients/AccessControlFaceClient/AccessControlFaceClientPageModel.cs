@@ -11,6 +11,7 @@ using Zalvotia.Ics.AccessControl.AccessControlClients;
 using Zalvotia.Ics.Face.Clients;
 using Zalvotia.Ics.Face.Clients.Dtos;
 using Zalvotia.Ics.AccessControl.AccessControlClients.Dtos;
+using Zalvotia.Ics.AccessControl.Web.Pages.AccessControl.AccessControlAreas;
 using Zalvotia.Ics.AccessControl.Web.Pages.AccessControl.AccessControlClients.AccessControlFaceClient.ViewModels;
 
 namespace Zalvotia.Ics.AccessControl.Web.Pages.AccessControl.AccessControlClients.AccessControlFaceClient;
@@ -19,7 +20,7 @@ namespace Zalvotia.Ics.AccessControl.Web.Pages.AccessControl.AccessControlClient
 /// Base for the face-terminal pages; it adds the area and face-terminal dropdowns on top of the
 /// area name loaded by the base InitAsync.
 /// </summary>
-public abstract class AccessControlFaceClientPageModel : Zalvotia.Ics.AccessControl.Web.Pages.AccessControl.AccessControlAreas.AccessControlAreaPageModel
+public abstract class AccessControlFaceClientPageModel : AccessControlAreaPageModel
 {
     public List<SelectListItem> Areas { get; set; }
     public List<SelectListItem> FaceList { get; set; }
