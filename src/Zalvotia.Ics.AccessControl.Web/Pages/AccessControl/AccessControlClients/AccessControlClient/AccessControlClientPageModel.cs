@@ -27,8 +27,8 @@ public abstract class AccessControlClientPageModel : AccessControlAreaPageModel
     {
         // Loads AreaName from the bound AreaId.
         await base.InitAsync();
-        var dtolist = await LazyServiceProvider.LazyGetRequiredService<IAccessControlAreaAppService>().GetAllListAsync();
-        Areas = dtolist.Select(item => new SelectListItem(item.Name, item.Id.ToString())).ToList();
+        var areas = await LazyServiceProvider.LazyGetRequiredService<IAccessControlAreaAppService>().GetAllListAsync();
+        Areas = areas.Select(item => new SelectListItem(item.Name, item.Id.ToString())).ToList();
         // The first entry uses Guid.Empty to mean no area, so the dropdown can be left unset.
         Areas.Insert(0, new SelectListItem("[无]", Guid.Empty.ToString()));
     }

@@ -37,11 +37,11 @@ public abstract class AccessControlFaceClientPageModel : AccessControlAreaPageMo
         // This call runs first so AreaName is filled from the bound AreaId before the pages copy
         // it into the view model.
         await base.InitAsync();
-        var dtoas = await LazyServiceProvider.LazyGetRequiredService<IAccessControlAreaAppService>().GetAllListAsync();
-        Areas = dtoas.Select(item => new SelectListItem(item.Name, item.Id.ToString())).ToList();
+        var areas = await LazyServiceProvider.LazyGetRequiredService<IAccessControlAreaAppService>().GetAllListAsync();
+        Areas = areas.Select(item => new SelectListItem(item.Name, item.Id.ToString())).ToList();
         // GetUnbindListAsync limits the dropdown to face terminals that are not yet bound, so one
         // face terminal is not offered twice.
-        var dtofs = await LazyServiceProvider.LazyGetRequiredService<IFaceClientAppService>().GetUnbindListAsync(id);
-        FaceList = dtofs.Items.Select(x => new SelectListItem(x.Name, x.Id.ToString())).ToList();
+        var faceClients = await LazyServiceProvider.LazyGetRequiredService<IFaceClientAppService>().GetUnbindListAsync(id);
+        FaceList = faceClients.Items.Select(x => new SelectListItem(x.Name, x.Id.ToString())).ToList();
     }
 }
